@@ -41,8 +41,7 @@ namespace CalculatorService
         {
             Response oResponse = new Response();
 
-            // A request whose Name is null sets "No Message" first; the next check compares with
-            // "" only, so such a request still reaches the else branch.
+            // A request whose Name is null sets "No Message" first; the next check appends "Error!" to it.
             if (request != null && request.Name == null)
 
             {
@@ -51,7 +50,7 @@ namespace CalculatorService
 
             // Message is still null for a missing request, and concatenating null adds nothing, so
             // the result is exactly "Error!"; an empty Name gives the same text.
-            if (request == null || request.Name == "")
+            if (request == null || string.IsNullOrEmpty(request.Name))
             {
                 oResponse.Message = oResponse.Message + "Error!";
 
@@ -66,14 +65,8 @@ namespace CalculatorService
         [OperationBehavior]
         public int AddService(AddCalculator Number)
         {
-            // When First_Integer is zero the result is zero whatever Second_Integer holds, so 0
-            // and 7 give 0 while 2 and 3 give 5.
-            if (Number.First_Integer != 0)
-            {
-                // The sum wraps on overflow unless the build enables checked arithmetic.
-                return Number.First_Integer + Number.Second_Integer;
-            }
-            return Number.First_Integer;
+            // The sum wraps on overflow unless the build enables checked arithmetic.
+            return Number.First_Integer + Number.Second_Integer;
         }
     }
     #region DataContract
