@@ -57,7 +57,7 @@ namespace CalculatorService
             }
             else
             {
-                oResponse.Message = request.Name + ", This string is special for you !!" + request.Name; ;
+                oResponse.Message = request.Name + ", This string is special for you !!" + request.Name;
             }
             return oResponse.Message;
         }
